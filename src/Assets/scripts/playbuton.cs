@@ -1,0 +1,12 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+    public class playbuton: MonoBehaviour
+    {
+    public void sahneyiAc(string scaneName){
+        SceneManager.LoadScene(scaneName);
+
+    }
+
+
+    }

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class OyunKapat : MonoBehaviour
+{
+    public void OyunuKapat()
+    {
+        Application.Quit();
+    }
+}

@@ -1,0 +1,37 @@
+using UnityEngine;
+
+public class FloorSpawner : MonoBehaviour
+{
+    public GameObject floorPrefab;
+    public Transform character;
+    private Vector3 lastPosition;
+    private int floorCount = 0;
+
+    private void Start()
+    {
+        lastPosition = character.position;
+    }
+
+    private void Update()
+    {
+        // Karakterin hareket ettiği mesafeyi kontrol etmek için
+        if (Mathf.Abs(character.position.x - lastPosition.x) >= 100f)
+        {
+            SpawnFloor();
+            lastPosition = character.position;
+        }
+    }
+
+    private void SpawnFloor()
+    {
+        float floorPositionX = 200 + floorCount * 100;
+        float floorPositionY = 0f;
+        float floorPositionZ = 0f;
+
+        Vector3 floorPosition = new Vector3(floorPositionX, floorPositionY, floorPositionZ);
+
+        Instantiate(floorPrefab, floorPosition, Quaternion.identity);
+
+        floorCount++;
+    }
+}
