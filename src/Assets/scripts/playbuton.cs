@@ -3,8 +3,8 @@ using UnityEngine.SceneManagement;
 
     public class playbuton: MonoBehaviour
     {
-    public void sahneyiAc(string scaneName){
-        SceneManager.LoadScene(scaneName);
+    public void sahneyiAc(string sceneName){
+        SceneManager.LoadScene(sceneName);
 
     }
 
