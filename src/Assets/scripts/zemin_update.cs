@@ -25,10 +25,8 @@ public class FloorSpawner : MonoBehaviour
     private void SpawnFloor()
     {
         float floorPositionX = 200 + floorCount * 100;
-        float floorPositionY = 0f;
-        float floorPositionZ = 0f;
 
-        Vector3 floorPosition = new Vector3(floorPositionX, floorPositionY, floorPositionZ);
+        Vector3 floorPosition = new Vector3(floorPositionX, 0f, 0f);
 
         Instantiate(floorPrefab, floorPosition, Quaternion.identity);
 
